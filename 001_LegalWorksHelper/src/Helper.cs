@@ -893,9 +893,10 @@ namespace LegalWorksHelper
             }
             catch (Exception ex)
             {
-                // Tells a rejected login apart from other failures by the HTTP status text in the
-                // exception message.
-                if (ex.Message.Contains("401"))
+                // Tells a rejected login apart from other failures by the HTTP status: in the
+                // exception message, or in its response where Mono leaves it out of the message.
+                WebException webEx = ex as WebException;
+                if (ex.Message.Contains("401") || (webEx != null && webEx.Response is HttpWebResponse && ((HttpWebResponse)webEx.Response).StatusCode == HttpStatusCode.Unauthorized))
                     rtnMessage = "Invalid User Name and/or Password.";
                 else
                     rtnMessage = "Unable to connect to the Site URL.  Please make sure the URL is correct.";
