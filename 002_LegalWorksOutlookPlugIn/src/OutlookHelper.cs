@@ -12,6 +12,7 @@ using System.Text;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Drawing;
+using FileInfo = System.IO.FileInfo;
 
 namespace LegalWorksOutlookPlugIn
 {
