@@ -14,6 +14,12 @@ namespace LegalWorks.Tests
         /// <summary>Answers the next message box with the result and keeps its text.</summary>
         public static Func<string> Answer(DialogResult result)
         {
+            return Answer("MessageBoxForm", result, null);
+        }
+
+        /// <summary>Answers the next form of that type, after doing what the user would in it.</summary>
+        public static Func<string> Answer(string formType, DialogResult result, Action<Form> use)
+        {
             string text = null;
             Thread answer = new Thread(() =>
             {
@@ -21,7 +27,7 @@ namespace LegalWorks.Tests
                 {
                     Thread.Sleep(50);
                     Form box;
-                    try { box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible); }
+                    try { box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType && f.Visible); }
                     catch (InvalidOperationException) { continue; }
                     if (box == null)
                         continue;
@@ -29,6 +35,7 @@ namespace LegalWorks.Tests
                     {
                         text = box.Text + "\n" + string.Join("\n", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                             .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                        use?.Invoke(box);
                         box.DialogResult = result;
                     }));
                     return;

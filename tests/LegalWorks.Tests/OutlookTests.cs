@@ -128,5 +128,107 @@ namespace LegalWorks.Tests
                 Assert.Equal("Room 9", Calendar(app)[0].Location);
             }
         }
+    
+        [Fact]
+        public void Ribbon_CopiesSelectedMailsToThePickedMatterAndSyncs()
+        {
+            using (Site site = new Site())
+            {
+                Outlook.Application app = LoadMailbox();
+                var addIn = Microsoft.Office.Tools.AddInBase.Load(typeof(ThisAddIn), app);
+                var buttons = addIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items)
+                    .OfType<Microsoft.Office.Tools.Ribbon.RibbonButton>().ToDictionary(b => b.Label);
+
+                string[] offered = null;
+                Dialogs.Answer("frmSelectMatter", DialogResult.OK, form =>
+                {
+                    ListBox list = form.Controls.OfType<ListBox>().Single();
+                    offered = list.Items.Cast<Matter>().Select(m => m.Name).ToArray();
+                    list.SelectedIndex = 2;
+                });
+                buttons["Copy to LegalWorks"].PerformClick();
+                Assert.Equal(new[] { "Acme Contract Review", "Smith Trust", "Smith v Jones" }, offered);
+                Assert.Equal(new[] { "1 - A very long subject line about the settlement .msg", "1 - Re Hearing date.msg" },
+                    Directory.GetFiles(Path.Combine(site.Uploads, "Matter Emails")).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+                Assert.Equal(new DateTime(2026, 12, 10, 9, 30, 0).ToString(), (string)site.Server.FindList("Matter Emails").Elements("Item").First(i => (string)i.Attribute("EmailSize") == "14200").Attribute("Email_x0020_Date"));
+
+                Func<string> lastSync = Dialogs.Answer(DialogResult.OK);
+                buttons["Sync Firm Calendar"].PerformClick();
+                Assert.Contains("Last synced: Today ", lastSync());
+                Assert.Equal(4, Calendar(app).Length);
+                buttons["Remove Synced Events"].PerformClick();
+                Assert.Equal(new[] { "Dentist" }, Calendar(app).Select(a => a.Subject));
+            }
+        }
+
+        [Fact]
+        public void CalendarSyncSetting1_OnlyMyEvents_AndOutlookIDWrittenBack()
+        {
+            using (Site site = new Site())
+            {
+                LoadMailbox();
+                LegalWorksOutlookPlugIn.Properties.Settings.Default.CalendarSyncSetting = 1;
+                Assert.Equal(new[] { "1", "3" }, OutlookHelper.GetCalendarEvents("").Select(e => e.LegalWorksListID));
+                LegalWorksOutlookPlugIn.Properties.Settings.Default.CalendarSyncSetting = 0;
+                Assert.Equal(3, OutlookHelper.GetCalendarEvents("").Count);
+
+                Assert.Equal("", OutlookHelper.UpdateLegalWorksAppointmentOutlookID("2", "outlook-42"));
+                Assert.Equal("outlook-42", OutlookHelper.GetCalendarEvents("").Single(e => e.LegalWorksListID == "2").OutlookAppointmentID);
+            }
+        }
+
+        [Fact]
+        public void GetLastSyncTime_TodayYesterdayOlderAndNever()
+        {
+            var settings = LegalWorksOutlookPlugIn.Properties.Settings.Default;
+            DateTime yesterday = DateTime.Now.AddDays(-1);
+            settings.LastCalendarSyncDate = yesterday.ToString();
+            Assert.Equal("Yesterday " + yesterday.ToShortTimeString(), OutlookHelper.GetLastSyncTime());
+            settings.LastCalendarSyncDate = new DateTime(2025, 1, 2, 3, 4, 5).ToString();
+            Assert.Equal(new DateTime(2025, 1, 2, 3, 4, 5).ToString(), OutlookHelper.GetLastSyncTime());
+            settings.LastCalendarSyncDate = "";
+            Assert.Equal("N/A", OutlookHelper.GetLastSyncTime());
+        }
+
+        [Fact]
+        public void DraftsCategoriesAndMailProperties()
+        {
+            using (Site site = new Site())
+            {
+                Outlook.Application app = LoadMailbox();
+                OutlookHelper.CleanUpDraftFolder("Client's file");
+                Assert.Equal(new[] { "Keep me" }, app.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderDrafts).Items.Cast<Outlook.MailItem>().Select(m => m.Subject));
+
+                app.Session.Categories.Add("Copied to LegalWorks", Outlook.OlCategoryColor.olCategoryColorRed);
+                OutlookHelper.AddCategory();
+                Assert.Equal(Outlook.OlCategoryColor.olCategoryColorGreen, app.Session.Categories["Copied to LegalWorks"].Color);
+                OutlookHelper.RemoveCategory();
+                Assert.Null(app.Session.Categories["Copied to LegalWorks"]);
+                Assert.Equal(Outlook.OlCategoryColor.olCategoryColorDarkOrange, OutlookHelper.GetOutlookColorByColorName("Orange"));
+                Assert.Equal(Outlook.OlCategoryColor.olCategoryColorBlue, OutlookHelper.GetOutlookColorByColorName("Purple"));
+
+                Outlook.MailItem mail = Mail(app, "m1");
+                Assert.Equal("", OutlookHelper.GetMailItemProperty(mail, "LWMatter"));
+                OutlookHelper.SetMailItemProperty(mail, "LWMatter", "1");
+                OutlookHelper.SetMailItemProperty(mail, "LWMatter", "2");
+                Assert.Equal("2", OutlookHelper.GetMailItemProperty(mail, "LWMatter"));
+            }
+        }
+
+        [Fact]
+        public void StripHTMLLogFileResourceTextAndCertificates()
+        {
+            Assert.Equal("\r\rTitle\rOne\r\r\tA\tB (c)", OutlookHelper.StripHTML("<html><head><style>p{}</style></head><body><p>Title</p><ul><li>One</ul><table><tr><td>A<td>B</table> &copy;&nbsp;</body></html>"));
+
+            string marker = Guid.NewGuid().ToString();
+            OutlookHelper.LogFile(marker);
+            Assert.Single(Directory.GetFiles(Path.GetTempPath(), "Log_*.txt"), f => File.ReadAllText(f).Contains(marker));
+
+            Assert.Null(OutlookHelper.GetResourceText("missing.txt"));
+
+            var certificates = new OutlookHelper.CertificateOverride();
+            Assert.True(certificates.RemoteCertificateValidationCallback(null, null, null, System.Net.Security.SslPolicyErrors.None));
+            Assert.False(certificates.RemoteCertificateValidationCallback(null, null, null, System.Net.Security.SslPolicyErrors.RemoteCertificateNameMismatch));
+        }
     }
 }
