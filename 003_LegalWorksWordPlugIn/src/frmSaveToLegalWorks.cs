@@ -138,15 +138,15 @@ namespace LegalWorksWordPlugIn
         private void FillLegalWorksDropDownFields()
         {
             // Get Document Status
-            LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl, "");
+            LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl);
 
-            List<LegalWorksHelper.LegalWorksDocStatus> docStatus = helper.GetDocStatus();
+            List<LegalWorksHelper.LegalWorksDocStatus> docStatus = helper.GetDocStatus(Properties.Settings.Default.SPListDocStatus);
             cmbDocStatus.DisplayMember = "Name";
             cmbDocStatus.ValueMember = "ID";
             cmbDocStatus.DataSource = docStatus;
 
             // Get Doc Types
-            List<LegalWorksHelper.LegalWorksDocType> docTypes = helper.GetDocTypes();
+            List<LegalWorksHelper.LegalWorksDocType> docTypes = helper.GetDocTypes(Properties.Settings.Default.SPListDocTypes);
             cmbDocTypes.DisplayMember = "Name";
             cmbDocTypes.ValueMember = "ID";
             cmbDocTypes.DataSource = docTypes;
@@ -177,7 +177,7 @@ namespace LegalWorksWordPlugIn
                 filePath = doc.FullName.Substring(pos);
 
                 // Get List Item Properties
-                LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl, Properties.Settings.Default.SPListMatterDocs);
+                LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl);
                 try
                 { 
 
@@ -267,7 +267,8 @@ namespace LegalWorksWordPlugIn
                         {
                             // Each later segment is searched depth-first anywhere below the
                             // current node, so the first node with that name wins, even if it is
-                            // deeper than one level.
+                            // deeper than one level. Expanding loads a matter's folders first.
+                            CurrentNode.Expand();
                             CurrentNode = GetTreeNodeByName(CurrentNode, paths[i]);
                             if (CurrentNode == null)
                             {
@@ -340,7 +341,7 @@ namespace LegalWorksWordPlugIn
                 }
                 
                 // Construct folder path
-                LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl, ListName);
+                LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl);
                 // The document already lives in the library, so it is not uploaded again; only its
                 // list item properties are changed.
                 if (doc.Path.Contains(appManager.UserSettings.SPUrl) == true)
@@ -419,7 +420,7 @@ namespace LegalWorksWordPlugIn
                     {
                         fieldValues.Add("Doc_x0020_Status", DocStatusID);
                     }
-                    helper.Upload(remoteUrl, fsStream, fieldValues);
+                    helper.Upload(remoteUrl, ListName, fsStream, fieldValues);
                     fsStream.Close();
                     // This is public so the caller can tell, after the form closes, whether the
                     // save happened.
@@ -537,7 +538,7 @@ namespace LegalWorksWordPlugIn
 
         private void LoadMattersList()
         {
-            LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl, Properties.Settings.Default.SPListMatterDocs);
+            LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl);
             // This runs on the worker thread, so reading and clearing controls has to go through
             // Invoke on the UI thread.
             if (tvMatterFolders.InvokeRequired)
@@ -559,7 +560,7 @@ namespace LegalWorksWordPlugIn
             }
 
             //Load Matters
-            List<LegalWorksHelper.Matter> listMatters = helper.GetMatters(SearchText, SelectedView, true, MatterID);
+            List<LegalWorksHelper.Matter> listMatters = helper.GetMatters(SearchText, SelectedView, true, MatterID, Properties.Settings.Default.SPListMatters);
 
             foreach(LegalWorksHelper.Matter matter in listMatters)
             {
@@ -588,10 +589,10 @@ namespace LegalWorksWordPlugIn
         // the node again does not refetch them.
         if (e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Tag == "dummy")
             {
-                LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl, Properties.Settings.Default.SPListMatterDocs);
+                LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl);
                 //Get Folders
                 string matterName = e.Node.Text;
-                string[] folderList = helper.GetFoldersInMatter(matterName);
+                string[] folderList = helper.GetFoldersInMatter(matterName, Properties.Settings.Default.SPListMatterDocs);
                 if (folderList != null)
                 {
                     System.Windows.Forms.TreeNode rootNode = e.Node;
@@ -725,9 +726,9 @@ namespace LegalWorksWordPlugIn
 
         private void LoadFirmsList()
         {
-            LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl, Properties.Settings.Default.SPListFirmDocs);
+            LegalWorksHelper.Helper helper = new LegalWorksHelper.Helper(appManager.UserSettings.SPUserName, appManager.UserSettings.SPPassword, "", appManager.UserSettings.SPUrl);
             // Get Firm Document Folders
-            string[] folderList = helper.GetFirmDocs();
+            string[] folderList = helper.GetFirmDocs(Properties.Settings.Default.SPListFirmDocs);
 
             if (folderList != null)
             {
@@ -739,6 +740,7 @@ namespace LegalWorksWordPlugIn
                 else
                 {
                     tvFirmFolders.Nodes.Clear();
+                    PopulateRootNodes(tvFirmFolders, folderList, "/");
                 }
 
             }
