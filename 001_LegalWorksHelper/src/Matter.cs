@@ -5,8 +5,8 @@ namespace LegalWorksHelper
     /// </summary>
     public class Matter
     {
-        public string Name = "";
-        public string ID = "";
+        public string Name { get; set; } = "";
+        public string ID { get; set; } = "";
     }
 
     /// <summary>
