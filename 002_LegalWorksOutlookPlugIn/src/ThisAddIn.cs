@@ -6,6 +6,7 @@ namespace LegalWorksOutlookPlugIn
     {
         private void ThisAddIn_Startup(object sender, System.EventArgs e)
         {
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = new OutlookHelper.CertificateOverride().RemoteCertificateValidationCallback;
         }
 
         private void ThisAddIn_Shutdown(object sender, System.EventArgs e)
