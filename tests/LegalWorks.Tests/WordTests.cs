@@ -191,5 +191,29 @@ namespace LegalWorks.Tests
                 Assert.True(app.Quitted);
             }
         }
+
+        [Fact]
+        public void FirmLibraryDocument_OpensOnItsTabWithItsFolder()
+        {
+            using (Site site = new Site())
+            {
+                SaveToLegalWorks(Word.Document.Open(site.Url + "Firm Documents/Forms/Engagement Letter.docx"), form =>
+                {
+                    TreeView tree = Field<TreeView>(form, "tvFirmFolders");
+                    WaitUntil(form, () => tree.SelectedNode != null);
+                    form.Invoke((Action)(() =>
+                    {
+                        Assert.Equal(1, Field<TabControl>(form, "tabControl1").SelectedIndex);
+                        Assert.Equal(new[] { "Forms", "Policies" }, Nodes(tree.Nodes));
+                        Assert.Equal("Forms", tree.SelectedNode.Text);
+                        Assert.False(tree.Enabled);
+                        Assert.False(Field<TextBox>(form, "txtDocumentNameFirm").Enabled);
+                        Assert.Equal("Contract", Field<ComboBox>(form, "cmbDocTypes").Text);
+                        Assert.Equal("Standard engagement letter", Field<TextBox>(form, "txtSummary").Text);
+                        Field<Button>(form, "btnCancelFirm").PerformClick();
+                    }));
+                });
+            }
+        }
     }
 }
