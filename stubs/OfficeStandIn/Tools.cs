@@ -2,6 +2,7 @@
 // an add-in base that a host starts the way Office does, and the designer ribbon's types.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Microsoft.Office.Tools
 {
@@ -12,6 +13,12 @@ namespace Microsoft.Office.Tools
         public event EventHandler Shutdown;
 
         public Ribbon.RibbonBase[] Ribbons { get; private set; } = new Ribbon.RibbonBase[0];
+
+        /// <summary>The buttons of all the add-in's ribbons, in the order a host shows them.</summary>
+        public IEnumerable<Ribbon.RibbonButton> Buttons
+        {
+            get { return Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<Ribbon.RibbonButton>(); }
+        }
 
         protected abstract void Initialize(object application);
 

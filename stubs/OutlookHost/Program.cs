@@ -2,7 +2,6 @@
 // starts the add-in the way Outlook does (ThisAddIn with its Application, Startup, its ribbon),
 // shows the ribbon's buttons in a plain window, and writes the mailbox back on exit.
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Tools;
 using Microsoft.Office.Tools.Ribbon;
@@ -25,7 +24,7 @@ namespace OutlookHost
 
             Form window = new Form { Text = "Outlook (stand-in) - " + args[0], Width = 520, Height = 120 };
             FlowLayoutPanel ribbon = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            foreach (RibbonButton button in addIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<RibbonButton>())
+            foreach (RibbonButton button in addIn.Buttons)
             {
                 Button b = new Button { Text = button.Label, AutoSize = true };
                 b.Click += (s, e) => button.PerformClick();

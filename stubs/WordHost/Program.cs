@@ -2,7 +2,6 @@
 // or a library file by its URL), starts the add-in the way Word does (ThisAddIn with its
 // Application, Startup, its ribbon) and shows the ribbon's buttons in a plain window.
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Tools;
 using Microsoft.Office.Tools.Ribbon;
@@ -30,7 +29,7 @@ namespace WordHost
 
             Form window = new Form { Text = "Word (stand-in) - " + doc.FullName, Width = 520, Height = 120 };
             FlowLayoutPanel ribbon = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            foreach (RibbonButton button in addIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<RibbonButton>())
+            foreach (RibbonButton button in addIn.Buttons)
             {
                 Button b = new Button { Text = button.Label, AutoSize = true };
                 b.Click += (s, e) =>

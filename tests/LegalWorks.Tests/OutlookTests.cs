@@ -136,8 +136,7 @@ namespace LegalWorks.Tests
             {
                 Outlook.Application app = LoadMailbox();
                 var addIn = Microsoft.Office.Tools.AddInBase.Load(typeof(ThisAddIn), app);
-                var buttons = addIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items)
-                    .OfType<Microsoft.Office.Tools.Ribbon.RibbonButton>().ToDictionary(b => b.Label);
+                var buttons = addIn.Buttons.ToDictionary(b => b.Label);
 
                 string[] offered = null;
                 Dialogs.Answer("frmSelectMatter", DialogResult.OK, form =>

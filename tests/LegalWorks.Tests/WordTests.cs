@@ -20,7 +20,7 @@ namespace LegalWorks.Tests
         {
             Word.Application app = new Word.Application(doc);
             AddInBase addIn = AddInBase.Load(typeof(ThisAddIn), app);
-            RibbonButton button = addIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<RibbonButton>().Single();
+            RibbonButton button = addIn.Buttons.Single();
             Assert.Equal("Save to LegalWorks", button.Label);
             Action join = Drive("frmSaveToLegalWorks", steps);
             button.PerformClick();
