@@ -138,11 +138,13 @@ namespace Microsoft.Office.Interop.Outlook
         {
             Func<Folder, XElement> mails = f => new XElement(f.Name, f.Items.List.OfType<MailItem>().Select(m => new XElement("Mail",
                 new XAttribute("EntryID", m.EntryID), new XAttribute("Subject", m.Subject ?? ""), new XAttribute("To", m.To ?? ""),
-                m.Sender == null ? null : new XAttribute("From", m.Sender.Name), new XAttribute("Size", m.Size),
+                m.Sender == null ? null : new XAttribute("From", m.Sender.Name),
+                string.IsNullOrEmpty(m.Sender?.Address) ? null : new XAttribute("FromAddress", m.Sender.Address), new XAttribute("Size", m.Size),
                 new XAttribute("Received", m.ReceivedTime.ToString("s")), new XAttribute("Categories", m.Categories ?? ""),
                 new XAttribute("Attachments", m.Attachments.Count), new XAttribute("Selected", Explorer.Selection.List.Contains(m) ? "true" : "false"),
                 m.Body)));
             return new XElement("Mailbox", new XAttribute("User", CurrentUser.Name), new XAttribute("Address", CurrentUser.Address),
+                new XAttribute("Exchange", CurrentUser.AddressEntry.Exchange ? "true" : "false"),
                 Categories.List.Select(c => new XElement("Category", new XAttribute("Name", c.Name), new XAttribute("Color", c.Color))),
                 mails(Inbox), mails(Drafts),
                 new XElement("Calendar", Calendar.Items.List.OfType<AppointmentItem>().Select(a => new XElement("Appointment",
