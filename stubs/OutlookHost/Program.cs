@@ -27,7 +27,18 @@ namespace OutlookHost
             foreach (RibbonButton button in addIn.Buttons)
             {
                 Button b = new Button { Text = button.Label, AutoSize = true };
-                b.Click += (s, e) => button.PerformClick();
+                b.Click += (s, e) =>
+                {
+                    // As Office does, a ribbon callback's exception is reported and the host stays open.
+                    try
+                    {
+                        button.PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, button.Label);
+                    }
+                };
                 ribbon.Controls.Add(b);
             }
             window.Controls.Add(ribbon);

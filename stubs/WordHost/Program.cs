@@ -34,7 +34,15 @@ namespace WordHost
                 Button b = new Button { Text = button.Label, AutoSize = true };
                 b.Click += (s, e) =>
                 {
-                    button.PerformClick();
+                    // As Office does, a ribbon callback's exception is reported and the host stays open.
+                    try
+                    {
+                        button.PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, button.Label);
+                    }
                     if (app.Quitted)
                         window.Close();
                 };
