@@ -481,7 +481,8 @@ namespace LegalWorksHelper
             // name. Rows must be folders (FSObjType 1) whose FileRef contains MatterName.
             List<string> rtnTable = new List<string>();
             // Connect to lists
-            string vUrl = this.SPUrl;
+            // The site URL may be set with or without its trailing slash.
+            string vUrl = this.SPUrl.TrimEnd('/') + "/";
             string itemCount = "5000";
             NetworkCredential _networkCreds = GetNetworkCredentials();
             CredentialCache _credentials = new CredentialCache();
@@ -916,12 +917,13 @@ namespace LegalWorksHelper
             if (spLists == null)
             {
                 //Connect to SP
-                spLists = new List<KeyValuePair<string, string>>();
                 Lists listsService = new Lists();
                 listsService.Url = GetServiceURL();
                 listsService.Credentials = GetNetworkCredentials();
                 listsService.Proxy = null;
                 XmlNode ndListCollection = listsService.GetListCollection();
+                // Set only once the collection has come back, so a failed call is tried again.
+                spLists = new List<KeyValuePair<string, string>>();
                 foreach (XmlNode ndList in ndListCollection)
                 {
                     if ((ndList.Name == "List"))

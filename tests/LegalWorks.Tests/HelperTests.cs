@@ -108,6 +108,7 @@ namespace LegalWorks.Tests
             {
                 Helper helper = site.Helper();
                 Assert.Equal(new[] { "Pleadings", "Correspondence" }, helper.GetFoldersInMatter("Smith v Jones - 1", "Matters Documents"));
+                Assert.Equal(new[] { "Pleadings", "Correspondence" }, new Helper(Site.User, Site.Password, "", site.Url.TrimEnd('/')).GetFoldersInMatter("Smith v Jones - 1", "Matters Documents"));
                 Assert.Equal(new[] { "Forms", "Policies" }, helper.GetFirmDocs("Firm Documents"));
                 LegalWorksFile file = helper.GetLegalWorksFile("Matters Documents", "/Smith v Jones - 1/Pleadings/Complaint.docx");
                 Assert.Equal(new[] { "4", "Complaint.docx", "/LegalWorks/Matters Documents/Smith v Jones - 1/Pleadings/Complaint.docx", "Pleading", "Final", "Filed complaint", "2.0" },
