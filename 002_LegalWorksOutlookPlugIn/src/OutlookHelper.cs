@@ -12,6 +12,7 @@ using System.Text;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Drawing;
+using System.Linq;
 using FileInfo = System.IO.FileInfo;
 
 namespace LegalWorksOutlookPlugIn
@@ -266,10 +267,16 @@ namespace LegalWorksOutlookPlugIn
                 FileStream fs = System.IO.File.Open(tempFilePath, System.IO.FileMode.Open);
 
                 // Upload the file to SharePoint.
-                bool wasUploaded = sh.Upload(durl, settings.UserSettings.MatterEmailsListID, fs, dataCollection);
-
-                // Close the file.
-                fs.Close();
+                bool wasUploaded;
+                try
+                {
+                    wasUploaded = sh.Upload(durl, settings.UserSettings.MatterEmailsListID, fs, dataCollection);
+                }
+                finally
+                {
+                    // Close the file, also when the upload throws.
+                    fs.Close();
+                }
 
                 // Clean up the temporary file.
                 fiFileInfo = new FileInfo(tempFilePath);
@@ -457,7 +464,8 @@ namespace LegalWorksOutlookPlugIn
             var outlookApp = new Microsoft.Office.Interop.Outlook.Application();
 
             Microsoft.Office.Interop.Outlook.MAPIFolder folder = outlookApp.Session.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderDrafts);
-            foreach (Microsoft.Office.Interop.Outlook.MailItem item in folder.Items)
+            // Walks a list of the mail items taken first, so deleting one skips none.
+            foreach (Microsoft.Office.Interop.Outlook.MailItem item in folder.Items.OfType<Microsoft.Office.Interop.Outlook.MailItem>().ToList())
             {
 
                 if (item.Categories == "Copied to LegalWorks")
@@ -779,7 +787,7 @@ namespace LegalWorksOutlookPlugIn
             // deleted.
             Microsoft.Office.Interop.Outlook.Items folderItems = folder.Items.Restrict("[Categories] = 'Synced with LegalWorks'");
 
-            foreach (Microsoft.Office.Interop.Outlook.AppointmentItem item in folderItems)
+            foreach (Microsoft.Office.Interop.Outlook.AppointmentItem item in folderItems.OfType<Microsoft.Office.Interop.Outlook.AppointmentItem>().ToList())
             {
                 item.Delete();
             }
@@ -871,13 +879,16 @@ namespace LegalWorksOutlookPlugIn
                             {
                                 // An HTML Version of the description is saved in this field.
                                 string htmlDesc = nodes.ChildNodes[i].Attributes["ows_Description"].Value;
-                                // Load the description into a rich text box.
-                                RichTextBox rtb = new RichTextBox();
-                                rtb.Font = new Font("Calibri", 12f, FontStyle.Regular);
-                                rtb.Text = htmlDesc;
+                                // Load the description, without its markup, into a rich text box.
+                                using (RichTextBox rtb = new RichTextBox())
+                                using (Font font = new Font("Calibri", 12f, FontStyle.Regular))
+                                {
+                                    rtb.Font = font;
+                                    rtb.Text = StripHTML(htmlDesc);
 
-                                // Finally, set the description to the rich text.
-                                calEvent.Description = rtb.Rtf;
+                                    // Finally, set the description to the rich text.
+                                    calEvent.Description = rtb.Rtf;
+                                }
                             }
                                
                             if (nodes.ChildNodes[i].Attributes["ows_Location"] != null)
@@ -980,7 +991,9 @@ namespace LegalWorksOutlookPlugIn
 
                 strRTFBody += @"\i Synced from LegalWorks Firm Calendar. \i0  ";
                 strRTFBody += " }";
-                // RTFBody takes bytes, and the RTF is written as UTF-8.
+                // RTFBody takes bytes. Characters outside ASCII are written as \uN escapes, so the
+                // bytes are plain ASCII, as \ansi declares.
+                strRTFBody = Regex.Replace(strRTFBody, "[^\\x00-\\x7F]", c => "\\u" + (short)c.Value[0] + "?");
                 appt.RTFBody = Encoding.UTF8.GetBytes(strRTFBody);
 
 

@@ -213,21 +213,25 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>
     /// A folder's items. Find, FindNext and Restrict take filters of the form "[Field] = 'value'"
     /// (quotes doubled inside the value); a field that is not Subject or Categories is a user property.
-    /// Enumeration runs over a snapshot, so items may be deleted on the way.
+    /// As in Outlook, a restricted collection follows its folder, and enumeration is live: an item
+    /// deleted on the way moves the rest up, so the one after it is skipped.
     /// </summary>
     public class Items : IEnumerable
     {
         internal List<object> List = new List<object>();
         private readonly MAPIFolder folder;
         private List<object> found;
+        private Func<object, bool> restriction;
 
         internal Items(MAPIFolder folder) { this.folder = folder; }
 
-        public int Count { get { return List.Count; } }
+        private List<object> Live { get { return restriction == null ? List : folder.Items.List.Where(restriction).ToList(); } }
+
+        public int Count { get { return Live.Count; } }
 
         public object Find(string filter)
         {
-            found = List.Where(Filter(filter)).ToList();
+            found = Live.Where(Filter(filter)).ToList();
             return FindNext();
         }
 
@@ -242,9 +246,8 @@ namespace Microsoft.Office.Interop.Outlook
 
         public Items Restrict(string filter)
         {
-            Items restricted = new Items(folder);
-            restricted.List.AddRange(List.Where(Filter(filter)));
-            return restricted;
+            Func<object, bool> outer = restriction ?? (item => true), inner = Filter(filter);
+            return new Items(folder) { restriction = item => outer(item) && inner(item) };
         }
 
         private static Func<object, bool> Filter(string filter)
@@ -271,7 +274,11 @@ namespace Microsoft.Office.Interop.Outlook
             };
         }
 
-        public IEnumerator GetEnumerator() { return List.ToList().GetEnumerator(); }
+        public IEnumerator GetEnumerator()
+        {
+            for (int i = 0; i < Live.Count; i++)
+                yield return Live[i];
+        }
     }
 
     /// <summary>What mail and appointment items share.</summary>

@@ -19,6 +19,7 @@ namespace LegalWorks.Tests
   </Inbox>
   <Drafts>
     <Mail Subject='Copied one' To='x' Categories='Copied to LegalWorks'>a</Mail>
+    <Mail Subject='Copied two' To='x' Categories='Copied to LegalWorks'>a</Mail>
     <Mail Subject=""Client's file"" To='x'>b</Mail>
     <Mail Subject='Keep me' To='x' Categories='Copied to LegalWorks, Red'>c</Mail>
   </Drafts>
@@ -120,6 +121,8 @@ namespace LegalWorks.Tests
                 string body = System.Text.Encoding.UTF8.GetString((byte[])hearing.RTFBody);
                 Assert.Contains("Associated Matter: \\b0   Smith v Jones", body);
                 Assert.Contains("Associated Client: \\b0   Mary Smith", body);
+                Assert.Contains("Motion hearing", body);
+                Assert.DoesNotContain("<div>", body);
                 Assert.StartsWith("Today ", OutlookHelper.GetLastSyncTime());
 
                 site.Server.FindList("Firm Calendar").Elements("Item").First().SetAttributeValue("Location", "Room 9");
