@@ -158,7 +158,7 @@ namespace LegalWorksWordPlugIn
             if ((doc.Name != null) && (doc.Name.Length > 0))
             {
                 // Populate Doc Name Textboxes
-                string docName = doc.Name.Replace(".docx", "").Replace(".doc", "");
+                string docName = System.IO.Path.GetFileNameWithoutExtension(doc.Name);
                 txtDocumentName.Text = docName;
                 txtDocumentNameFirm.Text = docName;
             }
@@ -387,6 +387,8 @@ namespace LegalWorksWordPlugIn
                     System.IO.FileStream fsStream = new System.IO.FileStream(doc.Path + @"//" + doc.Name, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                     string remoteUrl = "";
                     string folder = "";
+                    // The file is uploaded under the name entered in the dialog, with the document's extension.
+                    string fileName = FileName + System.IO.Path.GetExtension(doc.Name);
                     if (selectedNode != null)
                     {
                         folder = selectedNode.Text;
@@ -401,16 +403,16 @@ namespace LegalWorksWordPlugIn
                         // No separator is inserted between SPUrl and the list name, so the setting
                         // must already end with one. Example: SPUrl + "Matters Documents/Smith -
                         // 12/Pleadings/Brief.docx".
-                        remoteUrl = string.Format("{0}{1}/{2}/{3}", appManager.UserSettings.SPUrl, ListName, folder, doc.Name);
+                        remoteUrl = string.Format("{0}{1}/{2}/{3}", appManager.UserSettings.SPUrl, ListName, folder, fileName);
                     }
                     else
                     {
-                        remoteUrl = string.Format("{0}{1}/{2}", appManager.UserSettings.SPUrl, ListName, doc.Name);
+                        remoteUrl = string.Format("{0}{1}/{2}", appManager.UserSettings.SPUrl, ListName, fileName);
                     }
                     // Spaces in the URL are sent as %20. No other characters are escaped.
                     remoteUrl = remoteUrl.Replace(" ", "%20");
                     Dictionary<string, object> fieldValues = new Dictionary<string, object>();
-                    fieldValues.Add("Title", doc.Name);
+                    fieldValues.Add("Title", fileName);
                     fieldValues.Add("Summary", Summary);
                     if (DocTypeID.Length > 0)
                     {
@@ -420,8 +422,17 @@ namespace LegalWorksWordPlugIn
                     {
                         fieldValues.Add("Doc_x0020_Status", DocStatusID);
                     }
-                    helper.Upload(remoteUrl, ListName, fsStream, fieldValues);
-                    fsStream.Close();
+                    bool uploaded;
+                    try
+                    {
+                        uploaded = helper.Upload(remoteUrl, ListName, fsStream, fieldValues);
+                    }
+                    finally
+                    {
+                        fsStream.Close();
+                    }
+                    if (!uploaded)
+                        throw new Exception("The file could not be uploaded.");
                     // This is public so the caller can tell, after the form closes, whether the
                     // save happened.
                     SuccessfullyAdded = true;
@@ -547,15 +558,15 @@ namespace LegalWorksWordPlugIn
                 // The list text with spaces removed is the enum name, for example "Open Matters"
                 // becomes OpenMatters, and it is parsed ignoring case.
                 cmbShow.Invoke((Action)(() => SelectedView = (LegalWorksHelper.ViewName)Enum.Parse(typeof(LegalWorksHelper.ViewName), cmbShow.SelectedItem.ToString().Replace(" ", ""), true)));
-                // When the search text is not a number, MatterID keeps its previous value.
-                txtSearch.Invoke((Action)(() => { try { MatterID = Convert.ToInt32(txtSearch.Text); } catch { } }));
+                // When the search text is not a number, MatterID goes back to 0, so the search is by name.
+                txtSearch.Invoke((Action)(() => { try { MatterID = Convert.ToInt32(txtSearch.Text); } catch { MatterID = 0; } }));
                 txtSearch.Invoke((Action)(() => SearchText = txtSearch.Text));
             }
             else
             {
                 tvMatterFolders.Nodes.Clear();
                 SelectedView = (LegalWorksHelper.ViewName)Enum.Parse(typeof(LegalWorksHelper.ViewName), cmbShow.SelectedItem.ToString().Replace(" ", ""), true);
-                try { MatterID = Convert.ToInt32(txtSearch.Text); } catch { }
+                try { MatterID = Convert.ToInt32(txtSearch.Text); } catch { MatterID = 0; }
                 SearchText = txtSearch.Text;
             }
 
@@ -618,6 +629,11 @@ namespace LegalWorksWordPlugIn
                 }
 
                 bgMattersWorkerLoading.RunWorkerAsync();
+            }
+            else
+            {
+                // A load is running, so the search waits for another second.
+                timerSearchMatters.Start();
             }
         }
 

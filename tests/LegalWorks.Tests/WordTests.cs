@@ -117,7 +117,7 @@ namespace LegalWorks.Tests
                     type("3");
                     WaitForTree(form, "tvMatterFolders", "Estate of Brown - 3");
                     type("smith");
-                    WaitForTree(form, "tvMatterFolders", "Estate of Brown - 3");
+                    WaitForTree(form, "tvMatterFolders", "Smith Trust - 5", "Smith v Jones - 1");
 
                     form.Invoke((Action)(() =>
                     {
@@ -150,12 +150,13 @@ namespace LegalWorks.Tests
                     {
                         TreeView tree = Field<TreeView>(form, "tvFirmFolders");
                         tree.SelectedNode = tree.Nodes[1];
+                        Field<TextBox>(form, "txtDocumentNameFirm").Text = "Leave Policy";
                         Field<TextBox>(form, "txtSummary").Text = "Leave policy";
                     }));
                     Assert.Contains("Document Saved to LegalWorks.", Save(form, "btnSaveFirm"));
                 });
-                Assert.Equal("policy text", File.ReadAllText(Path.Combine(site.Uploads, "Firm Documents", "Policies", "Policy.docx")));
-                Assert.Equal("Leave policy", (string)Item(site, "Firm Documents", "Policies/Policy.docx").Attribute("Summary"));
+                Assert.Equal("policy text", File.ReadAllText(Path.Combine(site.Uploads, "Firm Documents", "Policies", "Leave Policy.docx")));
+                Assert.Equal("Leave policy", (string)Item(site, "Firm Documents", "Policies/Leave Policy.docx").Attribute("Summary"));
             }
         }
 
