@@ -78,7 +78,8 @@ namespace LegalWorksOutlookPlugIn
                 LegalWorksHelper.Helper sh = new LegalWorksHelper.Helper(settings.UserSettings.SPUserName, settings.UserSettings.SPPassword, "", settings.UserSettings.SPUrl);
 
                 string tempDir = System.IO.Path.GetTempPath();
-                string sharePointurl = settings.UserSettings.SPUrl;
+                // The site URL may be set with or without its trailing slash.
+                string sharePointurl = settings.UserSettings.SPUrl.TrimEnd('/') + "/";
                 string sender = "";
 
                 try

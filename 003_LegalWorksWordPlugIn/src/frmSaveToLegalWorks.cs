@@ -385,6 +385,8 @@ namespace LegalWorksWordPlugIn
                     
                     // FileShare.ReadWrite is needed because Word still has this file open.
                     System.IO.FileStream fsStream = new System.IO.FileStream(doc.Path + @"//" + doc.Name, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                    // The site URL may be set with or without its trailing slash.
+                    string siteUrl = appManager.UserSettings.SPUrl.TrimEnd('/') + "/";
                     string remoteUrl = "";
                     string folder = "";
                     // The file is uploaded under the name entered in the dialog, with the document's extension.
@@ -400,14 +402,12 @@ namespace LegalWorksWordPlugIn
                         {
                             folder = t.Text + "/" + folder;
                         }
-                        // No separator is inserted between SPUrl and the list name, so the setting
-                        // must already end with one. Example: SPUrl + "Matters Documents/Smith -
-                        // 12/Pleadings/Brief.docx".
-                        remoteUrl = string.Format("{0}{1}/{2}/{3}", appManager.UserSettings.SPUrl, ListName, folder, fileName);
+                        // Example: site URL + "Matters Documents/Smith - 12/Pleadings/Brief.docx".
+                        remoteUrl = string.Format("{0}{1}/{2}/{3}", siteUrl, ListName, folder, fileName);
                     }
                     else
                     {
-                        remoteUrl = string.Format("{0}{1}/{2}", appManager.UserSettings.SPUrl, ListName, fileName);
+                        remoteUrl = string.Format("{0}{1}/{2}", siteUrl, ListName, fileName);
                     }
                     // Spaces in the URL are sent as %20. No other characters are escaped.
                     remoteUrl = remoteUrl.Replace(" ", "%20");

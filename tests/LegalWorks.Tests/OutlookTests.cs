@@ -99,6 +99,8 @@ namespace LegalWorks.Tests
                 Assert.Equal("1 - A very long subject line about the settlement ", (string)item.Attribute("Title"));
                 Assert.Equal("Jane Smith", (string)item.Attribute("From1"));
 
+                Site.WriteUserSettings(site.Url.TrimEnd('/'), Site.User, Site.Password);
+                Assert.True(OutlookHelper.UploadMailMessage(Mail(app, "m1"), SmithVJones, DateTime.Now, ref error));
                 Site.WriteUserSettings(site.Url, Site.User, "wrong");
                 Assert.False(OutlookHelper.UploadMailMessage(Mail(app, "m1"), SmithVJones, DateTime.Now, ref error));
                 Assert.StartsWith("An error occured while copying the matter.", error);

@@ -141,6 +141,7 @@ namespace LegalWorks.Tests
                 string local = Path.Combine(Path.GetTempPath(), "lw-word-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(local);
                 File.WriteAllText(Path.Combine(local, "Policy.docx"), "policy text");
+                Site.WriteUserSettings(site.Url.TrimEnd('/'), Site.User, Site.Password);
                 SaveToLegalWorks(Word.Document.Open(Path.Combine(local, "Policy.docx")), form =>
                 {
                     WaitForTree(form, "tvMatterFolders", "Acme Contract Review - 2", "Smith Trust - 5", "Smith v Jones - 1");
