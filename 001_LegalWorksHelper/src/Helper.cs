@@ -506,9 +506,9 @@ namespace LegalWorksHelper
             queryOptions.InnerXml = "<ViewAttributes Scope='RecursiveAll' />";
             // Pull from a particular folder
             string searchFolderPath = String.Format("{0}{1}/{2}/", vUrl, "Matters Documents", MatterName);
-            // This assignment replaces the ViewAttributes set above. Only the Folder option is
-            // sent.
-            queryOptions.InnerXml = String.Format("<Folder>{0}</Folder>", SecurityElement.Escape(searchFolderPath));
+            // The Folder option is sent beside the ViewAttributes set above, so folders at every
+            // level under the matter come back.
+            queryOptions.InnerXml += String.Format("<Folder>{0}</Folder>", SecurityElement.Escape(searchFolderPath));
 
             XmlNode nodeListItems = listsService.GetListItems(ListNameOrID, "", query, viewFields, itemCount, queryOptions, null);
             foreach (XmlNode node in nodeListItems)
@@ -570,6 +570,8 @@ namespace LegalWorksHelper
             filter += "<OrderBy><FieldRef Name=\"Title\" Ascending=\"TRUE\"/></OrderBy>";
             query.InnerXml = filter;
             viewFields.InnerXml = "<FieldRef Name='ID' /><FieldRef Name='Title' /><FieldRef Name='FileRef' /><FieldRef Name='FileLeafRef'/>";
+            // Folders at every level come back, such as "Forms/Engagement".
+            queryOptions.InnerXml = "<ViewAttributes Scope='RecursiveAll' />";
             XmlNode nodeListItems = listsService.GetListItems(ListNameOrID, "", query, viewFields, itemCount, queryOptions, null);
             foreach (XmlNode node in nodeListItems)
             {

@@ -228,6 +228,11 @@ namespace SharePointStandIn
                 string parent = folder != null && folder.Value.Length > 0 ? ServerPath(folder.Value) : RootPath(list);
                 items = items.Where(i => string.Equals(Parent((string)i.Attribute("FileRef")), parent, StringComparison.OrdinalIgnoreCase));
             }
+            else if (folder != null && folder.Value.Length > 0)
+            {
+                string root = ServerPath(folder.Value) + "/";
+                items = items.Where(i => ((string)i.Attribute("FileRef")).StartsWith(root, StringComparison.OrdinalIgnoreCase));
+            }
             if (scope == "Recursive")
                 items = items.Where(i => (string)i.Attribute("FSObjType") != "1");
 

@@ -107,9 +107,9 @@ namespace LegalWorks.Tests
             using (Site site = new Site())
             {
                 Helper helper = site.Helper();
-                Assert.Equal(new[] { "Pleadings", "Correspondence" }, helper.GetFoldersInMatter("Smith v Jones - 1", "Matters Documents"));
-                Assert.Equal(new[] { "Pleadings", "Correspondence" }, new Helper(Site.User, Site.Password, "", site.Url.TrimEnd('/')).GetFoldersInMatter("Smith v Jones - 1", "Matters Documents"));
-                Assert.Equal(new[] { "Forms", "Policies" }, helper.GetFirmDocs("Firm Documents"));
+                Assert.Equal(new[] { "Pleadings", "Correspondence", "Pleadings/2019" }, helper.GetFoldersInMatter("Smith v Jones - 1", "Matters Documents"));
+                Assert.Equal(new[] { "Pleadings", "Correspondence", "Pleadings/2019" }, new Helper(Site.User, Site.Password, "", site.Url.TrimEnd('/')).GetFoldersInMatter("Smith v Jones - 1", "Matters Documents"));
+                Assert.Equal(new[] { "Forms/Engagement", "Forms", "Policies" }, helper.GetFirmDocs("Firm Documents"));
                 LegalWorksFile file = helper.GetLegalWorksFile("Matters Documents", "/Smith v Jones - 1/Pleadings/Complaint.docx");
                 Assert.Equal(new[] { "4", "Complaint.docx", "/LegalWorks/Matters Documents/Smith v Jones - 1/Pleadings/Complaint.docx", "Pleading", "Final", "Filed complaint", "2.0" },
                     new[] { file.FileID, file.FileName, file.FilePath, file.DocType, file.DocStatus, file.Summary, file.Version });
