@@ -276,8 +276,14 @@ namespace Microsoft.Office.Interop.Outlook
 
         public IEnumerator GetEnumerator()
         {
-            for (int i = 0; i < Live.Count; i++)
-                yield return Live[i];
+            // The live list is taken once a step, so a restricted collection filters its folder once.
+            for (int i = 0; ; i++)
+            {
+                List<object> live = Live;
+                if (i >= live.Count)
+                    yield break;
+                yield return live[i];
+            }
         }
     }
 
