@@ -584,9 +584,9 @@ namespace LegalWorksHelper
 
                             string _fileReference = node.ChildNodes[x].Attributes["ows_FileRef"].Value;
                             string _fileName = "";
-                            string _replaceStringForMatterName = "Firm Documents";
-                            int _indexOfMatterName = _fileReference.IndexOf(_replaceStringForMatterName) + _replaceStringForMatterName.Length;
-                            _fileName = _fileReference.Substring(_indexOfMatterName);
+                            string _replaceStringForLibraryName = "Firm Documents";
+                            int _indexOfLibraryName = _fileReference.IndexOf(_replaceStringForLibraryName) + _replaceStringForLibraryName.Length;
+                            _fileName = _fileReference.Substring(_indexOfLibraryName);
                             if (_fileName.Length > 0)
                             {
                                 if (_fileName.Substring(0, 1) == "/")
@@ -667,14 +667,14 @@ namespace LegalWorksHelper
                                 // with another '#' in its text keeps only the part before that
                                 // '#'.
                                 if (rtnVal.DocType.Contains(";#"))
-                                    rtnVal.DocType = rtnVal.DocType = rtnVal.DocType.Split('#')[1].ToString();
+                                    rtnVal.DocType = rtnVal.DocType.Split('#')[1];
                             }
                             catch { }
                             try
                             {
                                 rtnVal.DocStatus = node.ChildNodes[x].Attributes["ows_Doc_x0020_Status"].Value;
                                 if (rtnVal.DocStatus.Contains(";#"))
-                                    rtnVal.DocStatus = rtnVal.DocStatus = rtnVal.DocStatus.Split('#')[1].ToString();
+                                    rtnVal.DocStatus = rtnVal.DocStatus.Split('#')[1];
                             }
                             catch { }
                             try
@@ -748,7 +748,7 @@ namespace LegalWorksHelper
                             try
                             {
                                 if (_legalWorksDocType.Name.Contains(";#"))
-                                    _legalWorksDocType.Name = _legalWorksDocType.Name = _legalWorksDocType.Name.Split('#')[1].ToString();
+                                    _legalWorksDocType.Name = _legalWorksDocType.Name.Split('#')[1];
 
                                 rtnList.Add(_legalWorksDocType);
                             }
@@ -799,24 +799,24 @@ namespace LegalWorksHelper
                     {
                         if (node.ChildNodes[x].Name == "z:row")
                         {
-                            LegalWorksDocStatus _legalWorksDocType = new LegalWorksDocStatus();
+                            LegalWorksDocStatus _legalWorksDocStatus = new LegalWorksDocStatus();
                             try
                             {
-                                _legalWorksDocType.ID = Convert.ToInt32(node.ChildNodes[x].Attributes["ows_ID"].Value);
+                                _legalWorksDocStatus.ID = Convert.ToInt32(node.ChildNodes[x].Attributes["ows_ID"].Value);
                             }
                             catch { }
                             try
                             {
-                                _legalWorksDocType.Name = node.ChildNodes[x].Attributes["ows_Title"].Value;
+                                _legalWorksDocStatus.Name = node.ChildNodes[x].Attributes["ows_Title"].Value;
                             }
                             catch { }
                             try
                             {
-                                if (_legalWorksDocType.Name.Contains(";#"))
-                                    _legalWorksDocType.Name = _legalWorksDocType.Name = _legalWorksDocType.Name.Split('#')[1].ToString();
+                                if (_legalWorksDocStatus.Name.Contains(";#"))
+                                    _legalWorksDocStatus.Name = _legalWorksDocStatus.Name.Split('#')[1];
                             }
                             catch { }
-                            rtnList.Add(_legalWorksDocType);
+                            rtnList.Add(_legalWorksDocStatus);
                         }
                     }
                 }
@@ -932,7 +932,7 @@ namespace LegalWorksHelper
                     {
                         if ((ndList.Attributes["Title"] != null))
                         {
-                            if (ndList.Attributes["Title"].Value.ToString().Length > 0)
+                            if (ndList.Attributes["Title"].Value.Length > 0)
                             {
                                 KeyValuePair<string, string> _dir = new KeyValuePair<string, string>(ndList.Attributes["Title"].Value, ndList.Attributes["ID"].Value);
                                 spLists.Add(_dir);
@@ -1145,13 +1145,10 @@ namespace LegalWorksHelper
             try
             {
                 //Now Create all of the directories
-                string dirPath;
-                string newPath;
                 // Directories are created before files are copied, because File.Copy does not
                 // create missing target folders.
-                foreach (string _dirPath in System.IO.Directory.GetDirectories(SourcePath, "*", System.IO.SearchOption.AllDirectories))
+                foreach (string dirPath in System.IO.Directory.GetDirectories(SourcePath, "*", System.IO.SearchOption.AllDirectories))
                 {
-                    dirPath = _dirPath;
                     // Target paths come from replacing SourcePath with DestinationPath in each
                     // full path. This relies on the paths from GetDirectories and GetFiles
                     // starting with SourcePath exactly as passed in.
@@ -1159,9 +1156,8 @@ namespace LegalWorksHelper
                 }
 
                 //Copy all files
-                foreach (string _newPath in System.IO.Directory.GetFiles(SourcePath, "*.*", System.IO.SearchOption.AllDirectories))
+                foreach (string newPath in System.IO.Directory.GetFiles(SourcePath, "*.*", System.IO.SearchOption.AllDirectories))
                 {
-                    newPath = _newPath;
                     System.IO.File.Copy(newPath, newPath.Replace(SourcePath, DestinationPath), true);
                 }
             }
