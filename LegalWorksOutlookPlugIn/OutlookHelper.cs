@@ -47,9 +47,6 @@ namespace LegalWorksOutlookPlugIn
                 if (sharePointurl.Substring(sharePointurl.Length - 1, 1) != "/")
                     sharePointurl += "/";
 
-            // Get the name of the locations site.
-            string siteName = LegalWorksOutlookPlugIn.Properties.Settings.Default.SPSiteName;
-
             // Create the ServiceURL.
             string serviceURL = string.Format("{0}_vti_bin/Lists.asmx", sharePointurl);
 
@@ -209,7 +206,7 @@ namespace LegalWorksOutlookPlugIn
 
 
                 // Add the matter prefix to the document name.
-                title = AssociatedMatter .ID + " - " + title;
+                title = AssociatedMatter.ID + " - " + title;
                 // The 50-character cap applies after the matter prefix. With ID "M123" the prefix
                 // "M123 - " uses 7 characters, leaving 43 for the subject.
                 if (title.Length > 50)  //SP Limit on the field.
@@ -376,7 +373,6 @@ namespace LegalWorksOutlookPlugIn
         public static void SetCategory(Microsoft.Office.Interop.Outlook.MailItem mailItem)
         {
             var outlookApp = new Microsoft.Office.Interop.Outlook.Application();
-            var categories = outlookApp.Session.Categories;
 
             if (!CategoryExists("Copied to LegalWorks",outlookApp))
                 OutlookHelper.AddCategory();
@@ -483,20 +479,19 @@ namespace LegalWorksOutlookPlugIn
         {
             Microsoft.Office.Interop.Outlook.Items items = folder.Items;
             Microsoft.Office.Interop.Outlook.MailItem MI = null;
-            object MailItem;
-            string Test = String.Empty;
+            object foundItem;
             // Single quotes are doubled so a subject like "Client's file" becomes "Client''s file"
             // inside the quoted filter.
             string filter = string.Format("[Subject] = '{0}'", MailSubject == null ? null : MailSubject.Replace("'", "''"));
 
-            MailItem = items.Find(filter);
+            foundItem = items.Find(filter);
             // Find and FindNext walk every match, and only mail items are deleted.
-            while (MailItem != null)
+            while (foundItem != null)
             {
-                MI = MailItem as Microsoft.Office.Interop.Outlook.MailItem;
+                MI = foundItem as Microsoft.Office.Interop.Outlook.MailItem;
                 if (MI != null)
                     MI.Delete();
-                MailItem = items.FindNext();
+                foundItem = items.FindNext();
             }
         }
 
@@ -804,9 +799,6 @@ namespace LegalWorksOutlookPlugIn
 
             List<CalendarEvent> eventsCalendar = new List<CalendarEvent>();
             ///GetListItems Parameters
-            string sharePointurl = settings.UserSettings.SPUrl;
-            string webURL = sharePointurl;
-            string siteName = LegalWorksOutlookPlugIn.Properties.Settings.Default.SPSiteName;
             string listName = "Firm Calendar";
             string viewName = "";
             // At most 5000 items are requested.
@@ -899,7 +891,7 @@ namespace LegalWorksOutlookPlugIn
                             
                             calEvent.AllDayEvent = false;
                             // Only the value "1" marks an all-day event.
-                            if (nodes.ChildNodes[i].Attributes["ows_fAllDayEvent"] != null && nodes.ChildNodes[i].Attributes["ows_fAllDayEvent"].Value.ToString() == "1")
+                            if (nodes.ChildNodes[i].Attributes["ows_fAllDayEvent"] != null && nodes.ChildNodes[i].Attributes["ows_fAllDayEvent"].Value == "1")
                                 calEvent.AllDayEvent = true;
 
 
@@ -959,8 +951,8 @@ namespace LegalWorksOutlookPlugIn
                 appt.AllDayEvent = false;
                 appt.Subject = CalEvent.Subject;
                 appt.Start = CalEvent.Start;
-                appt.End = CalEvent.End; ;
-                appt.Location = CalEvent.Location; ;
+                appt.End = CalEvent.End;
+                appt.Location = CalEvent.Location;
                 appt.Categories = "Synced with LegalWorks";
 
 
@@ -1079,7 +1071,6 @@ namespace LegalWorksOutlookPlugIn
                 DateTime syncDate = Convert.ToDateTime(LegalWorksOutlookPlugIn.Properties.Settings.Default.LastCalendarSyncDate);
 
                 //See if it happened today.
-                string d = syncDate.ToShortDateString();
                 // Dates are compared through their short date strings, so the time of day is
                 // ignored.
                 if (syncDate.ToShortDateString() == DateTime.Now.ToShortDateString())
@@ -1113,9 +1104,6 @@ namespace LegalWorksOutlookPlugIn
             AppSettingsLib.AppSettingsManager settings = new AppSettingsLib.AppSettingsManager();
             settings.UserSettings.Load();
             ///GetListItems Parameters
-            string sharePointurl = settings.UserSettings.SPUrl;
-            string webURL = sharePointurl;
-            string siteName = LegalWorksOutlookPlugIn.Properties.Settings.Default.SPSiteName;
             string listName = "Firm Calendar";
 
             ///Credentials
