@@ -345,7 +345,7 @@ namespace LegalWorksWordPlugIn
             // 
             // bgFirmWorkerLoading
             // 
-            this.bgFirmWorkerLoading.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgFirmsWorkerLoading_DoWork);
+            this.bgFirmWorkerLoading.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgFirmWorkerLoading_DoWork);
             this.bgFirmWorkerLoading.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgFirmWorkerLoading_RunWorkerCompleted);
             // 
             // panel1

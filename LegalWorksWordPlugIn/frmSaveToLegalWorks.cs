@@ -81,7 +81,7 @@ namespace LegalWorksWordPlugIn
                 // library. For example, ".../Matters Documents/Smith - 12/Pleadings/Brief.docx"
                 // gives "/Smith - 12/Pleadings/Brief.docx", and removing the document name leaves
                 // "/Smith - 12/Pleadings/".
-                int pos = doc.FullName.IndexOf(libName) + (libName).Length;
+                int pos = doc.FullName.IndexOf(libName) + libName.Length;
                 filePath = doc.FullName.Substring(pos);
                 string folderpath = filePath.Replace(doc.Name, "");
                 if (doc.FullName.Contains("Firm Documents") == true)
@@ -765,7 +765,7 @@ namespace LegalWorksWordPlugIn
 
         #region Firms Private Events
 
-        private void bgFirmsWorkerLoading_DoWork(object sender, DoWorkEventArgs e)
+        private void bgFirmWorkerLoading_DoWork(object sender, DoWorkEventArgs e)
         {
             if (WaitOnLoad == false)
             {
