@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LegalWorks.Tests
 {
-    /// <summary>Job 12: the list data service context against the SharePoint stand-in.</summary>
+    /// <summary>The list data service context against the SharePoint stand-in.</summary>
     public class DataServiceTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LegalWorks.Tests
 {
-    /// <summary>Jobs 1 to 7: the helper's public calls against the SharePoint stand-in.</summary>
+    /// <summary>The helper's public calls against the SharePoint stand-in.</summary>
     public class HelperTests
     {
         private static string[] Names(List<Matter> matters)

@@ -9,7 +9,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace LegalWorks.Tests
 {
-    /// <summary>Jobs 8 to 11: the Outlook add-in with the Outlook and SharePoint stand-ins.</summary>
+    /// <summary>The Outlook add-in with the Outlook and SharePoint stand-ins.</summary>
     public class OutlookTests
     {
         private const string Mailbox = @"<Mailbox User='Jane Smith' Address='jsmith@firm.example'>

@@ -12,7 +12,7 @@ using static LegalWorks.Tests.Dialogs;
 
 namespace LegalWorks.Tests
 {
-    /// <summary>Jobs 13 to 16: "Save to LegalWorks" opened from the Word add-in's ribbon.</summary>
+    /// <summary>"Save to LegalWorks" opened from the Word add-in's ribbon.</summary>
     public class WordTests
     {
         /// <summary>Starts the add-in on the document and clicks its button while the driver works the form.</summary>
